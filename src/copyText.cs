@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class copyText : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	/// <summary>
+	/// Mirrors the parent's TextMesh text every frame; both objects need a TextMesh.
+	/// </summary>
+	public virtual void Update()
+	{
+		((TextMesh) GetComponent(typeof(TextMesh))).text = ((TextMesh) transform.parent.GetComponent(typeof(TextMesh))).text;
+	}
+}
