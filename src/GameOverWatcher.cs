@@ -22,7 +22,7 @@ public class GameOverWatcher : MonoBehaviour {
 	public virtual IEnumerator deleteplayer ()
 	{
 		yield return new WaitForSeconds(0.2f);
-	    
+		thisObject.SetActive(false);
 		
 		}
 }

@@ -6,7 +6,7 @@ public class SoundPauseEngine : MonoBehaviour {
 	public GameObject SoundPlayIcon;
 	
 	/// <summary>
-	/// Both tags give the same result: the mute icon is shown and the play icon is hidden.
+	/// MuteSoundON shows the mute icon and hides the play icon; PlaySoundON does the reverse.
 	/// </summary>
 	public virtual void OnMouseUp () {
 
@@ -25,9 +25,9 @@ public class SoundPauseEngine : MonoBehaviour {
 			if(tag =="PlaySoundON")
 			{
 				
-				SoundIconMute.SetActive(true);
+				SoundIconMute.SetActive(false);
 				
-				SoundPlayIcon.SetActive(false);
+				SoundPlayIcon.SetActive(true);
 	        
 			};
 			
