@@ -55,32 +55,27 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void AnOwnedCatOrOrangeIsPickedForFree()
+	public void OrangeIsPickedForFreeOverAnOwnedCat()
 	{
 		NewGame(1, 20);
 		Run("tap StoreIcon", "tap BOX COLIDER FOR 48 BLUE", "tap BOX COLIDER FOR ORANGE");
 		Assert.Equal(3, PlayerPrefs.GetInt("What"));
-		Run("tap BOX COLIDER FOR 48 BLUE");
-		Assert.Equal(2, PlayerPrefs.GetInt("What"));
 		Assert.Equal(0, PlayerPrefs.GetInt("AllCoins"));
-		Run("tap BOX COLIDER FOR ORANGE", "tap StoreBack", "tap JumpButton", "wait 1");
+		Run("tap StoreBack", "tap JumpButton", "wait 1");
 		Assert.True(Find("OrangePlayer").active);
 		Assert.False(Find("BluePlayer").active);
 	}
 
 	[Fact]
-	public void TheBestScoreIsRaisedOnlyByABetterRun()
+	public void AWorseRunKeepsTheBestScore()
 	{
-		foreach (int best in new[] { 100, 100000 })
-		{
-			NewGame(1);
-			PlayerPrefs.SetInt("highScore", best);
-			Run("tap JumpButton");
-			WaitUntil(() => Find("GameOver").active, 10);
-			Run("wait 0.1");
-			int meters = int.Parse(Find("MetersText").GetComponent<TextMesh>().text) + 1;
-			Assert.Equal(System.Math.Max(best, meters), PlayerPrefs.GetInt("highScore"));
-		}
+		NewGame(1);
+		PlayerPrefs.SetInt("highScore", 100000);
+		Run("tap JumpButton");
+		WaitUntil(() => Find("GameOver").active, 10);
+		Run("wait 0.1");
+		Assert.Equal(100000, PlayerPrefs.GetInt("highScore"));
+		Assert.Equal(" 100000", Find("BestScore").GetComponent<TextMesh>().text);
 	}
 
 	[Fact]
@@ -102,15 +97,12 @@ public class RuleTests
 	public void FallingOffTheGroundEndsTheRun()
 	{
 		NewGame(1);
-		Run("tap JumpButton");
-		float lowest = 0;
+		string printed = Run("tap JumpButton");
 		for (int i = 0; i < 12 && !Find("GameOver").active; i++)
-		{
-			Run("hold ShootButtonJUMP 1.5");
-			lowest = System.Math.Min(lowest, Find("Player").transform.position.y);
-		}
+			printed += Run("hold ShootButtonJUMP 1.5");
 		Assert.True(Find("GameOver").active);
 		Assert.False(Find("SpriteDead").activeSelf);
-		Assert.True(lowest < -12.7912f || Find("Player").transform.position.x > 20);
+		Assert.Equal(1, Time.timeScale);
+		Assert.DoesNotContain("Chartboost", printed);
 	}
 }

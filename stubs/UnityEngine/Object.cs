@@ -45,7 +45,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t)
 		{
-			Engine.Destroy((obj as GameObject) ?? (obj as Component).gameObject, t);
+			Engine.Destroy((GameObject) obj, t);
 		}
 	}
 

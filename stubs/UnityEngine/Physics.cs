@@ -12,7 +12,7 @@ namespace UnityEngine
 		public bool isTrigger;
 		public Vector3 size = new Vector3(1, 1, 1);
 
-		public Bounds bounds { get { return new Bounds { center = transform.position, extents = size * 0.5f }; } }
+		public Bounds bounds { get { return new Bounds { extents = size * 0.5f }; } }
 
 		/// <summary>The nearest Rigidbody on this object or above it.</summary>
 		internal Rigidbody body
@@ -29,7 +29,6 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center;
 		public Vector3 extents;
 	}
 
