@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static readonly List<GameObject> sceneObjects = new List<GameObject>();
 		static readonly Dictionary<GameObject, double> doomed = new Dictionary<GameObject, double>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 		static bool loading;
 		static int frame;
 		static GameObject pressed;
@@ -187,7 +187,7 @@ namespace UnityEngine
 		static bool Call(MonoBehaviour behaviour, string name, object argument)
 		{
 			int count = argument == null ? 0 : 1;
-			string key = behaviour.GetType().FullName + "." + name + "/" + count;
+			(Type, string, int) key = (behaviour.GetType(), name, count);
 			MethodInfo method;
 			if (!methods.TryGetValue(key, out method))
 				methods[key] = method = behaviour.GetType()
