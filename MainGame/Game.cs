@@ -93,8 +93,8 @@ public static class Game
 	/// <summary>The mouse pressed over the object for the given time, then released for a frame.</summary>
 	static void Press(string name, float seconds)
 	{
-		GameObject target = Engine.objects.FirstOrDefault(go => go.name == name && go.active);
-		if (target == null)
+		GameObject target = Find(name);
+		if (target == null || !target.active)
 		{
 			Console.WriteLine("no active object named " + name);
 			return;
