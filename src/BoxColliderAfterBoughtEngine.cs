@@ -34,10 +34,9 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 	public GameObject showWhatPlayer;
 
 	/// <summary>
-	/// This runs on the clicked shop tile, and its tag picks the cat. Blue and pink change the
-	/// player only when that cat is owned. Gold hides every player, then shows gold only if it is
-	/// owned. Grey, black, purple and green show their player in any case and move the marker only
-	/// when owned.
+	/// This runs on the clicked shop tile, and its tag picks the cat. Blue, pink and gold change the
+	/// player only when that cat is owned. Grey, black, purple and green show their player in any
+	/// case and move the marker only when owned.
 	/// </summary>
 	public void OnMouseUp()
 	{
@@ -85,7 +84,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			showWhatPlayer.transform.position = new Vector3 (3.5f, -1.45f, -11.97f);
 
 		}
-		if (tag == "GOLDCAT") {
+		if (tag == "GOLDCAT" && PlayerPrefs.GetInt ("goldcat") == 1) {
 			print ("out");
 			
 			BluePlayer.SetActive (false);

@@ -34,6 +34,7 @@ public class EnemeyHelathBar : MonoBehaviour
             this.collider.enabled = false;
             StartCoroutine(destroypoof());
             upperboxcoolider.collider.enabled = false;
+            this.enabled = false;
         }
     }
 

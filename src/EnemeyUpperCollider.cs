@@ -25,6 +25,7 @@ public class EnemeyUpperCollider : MonoBehaviour
             DeathSprite.SetActive(true);
             RegularSprite.SetActive(false);
             StartCoroutine(Destroy());
+            this.enabled = false;
         }
     }
 

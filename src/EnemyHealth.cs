@@ -17,7 +17,6 @@ public class EnemyHealth : MonoBehaviour {
 	public void Start () {
 	}
 	public void Update () {
-		// Checked every frame, so Destroy can start again on each frame until the object is gone.
 		if (HelathNumber<1)
 			StartCoroutine(Destroy());
 	}
@@ -31,6 +30,7 @@ public class EnemyHealth : MonoBehaviour {
 			}
 		}
 	public IEnumerator Destroy () {
+		enabled = false;
 		
 	
 		rigidbody.isKinematic = true;

@@ -7,7 +7,7 @@ public class EnemySpawner : MonoBehaviour
 
 	public GameObject enemy;
 	public int RandomWait;
-	private int RandomPositionY;
+	private float RandomPositionY;
 	private int kaki;
 	private int SpawnRate;
 	public int MinSpawnRate;
@@ -64,7 +64,7 @@ public class EnemySpawner : MonoBehaviour
 			// The integer Random.Range excludes its maximum, so 5 and 9 give waits of 5 to 8
 			// seconds.
 			SpawnRate = Random.Range (MinSpawnRate, MaxSpawnRate);
-			RandomPositionY = (int)Random.Range (7.99f, 7.43f);
+			RandomPositionY = Random.Range (7.99f, 7.43f);
 			yield return new WaitForSeconds (RandomWait);
 		}
 		

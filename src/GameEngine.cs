@@ -38,6 +38,7 @@ public GameObject GreenPlayer;
 public GameObject BlackPlayer;
 public GameObject ShowAdObject;
 public GameObject bestscoreengine;
+private bool gameOverShown = false;
 /// <summary>
 /// Runs once per run: the number flag makes later calls do nothing until the scene reloads.
 /// </summary>
@@ -79,8 +80,7 @@ public virtual void Start ()
 // tick.
 moveSpeed = 4;
 PlayerPrefs.SetInt("MoveSpeed",(int) moveSpeed);
-// Robot stays 1 for the whole scene here, so the intro block in Update runs every frame once
-// TouchToStart is hidden.
+// Robot stays 1 until the intro block in Update has run once, after TouchToStart is hidden.
 PlayerPrefs.SetInt("Robot",1);
 }
 
@@ -94,8 +94,6 @@ if(!TouchToStart.active)
 bestscoreengine.SetActive(true);
 storeicon.SetActive(false);
 RobotOnStart.SetActive(true);
-// This starts new coroutines and sends the sound messages on every frame, not just once, for as
-// long as TouchToStart stays hidden.
 StartCoroutine(CreateEffectRobot());
 }
 if(!TouchToStart.active)
@@ -107,6 +105,7 @@ pausebutton.SetActive(true);
 MusicSystem.SendMessage("stophappymusic2");
 MusicSystem.SendMessage("robotexplode");
 touchToStartANIM.SetActive(true);
+PlayerPrefs.SetInt("Robot",0);
 }
 }
 // A timeScale below 1, which includes the pause value of 0, turns on GameOver; the pauseMenu check
@@ -123,16 +122,16 @@ if(GameOver.active == isOn)
 shootbuttonFather.SetActive(false);
 KillWithJumpAnimUP.SetActive(false);
 KillWithJumpAninDown.SetActive(false);
-MusicSystem.SendMessage("StartEffects");
+if(!gameOverShown)MusicSystem.SendMessage("StartEffects");
 ShootButton.SetActive(false);
 }
-// Runs every frame while GameOver is shown, so turnoffAd is started once per frame and each start
-// rolls its own chance.
+// turnoffAd is started once, on the first frame that GameOver is shown.
 if(GameOver.active == isOn)
 {
 pausebutton.collider.enabled = false;
 GroundAndEnemeySpanwer.SetActive(false);
-StartCoroutine( turnoffAd());
+if(!gameOverShown)StartCoroutine( turnoffAd());
+gameOverShown = true;
 }
 }
 

@@ -60,7 +60,7 @@ public class GunShotRegular : MonoBehaviour
 			SpriteIdle.SetActive(true);
 			}
 		
-				if (poofShoot.active == x){
+				if (poofShoot.active == x && Input.GetMouseButtonDown(0)){
 			audio.PlayOneShot(gunshootsound);
 			}
 		

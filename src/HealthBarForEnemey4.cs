@@ -47,6 +47,7 @@ public class HealthBarForEnemey4 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Destroy()
 	{
+		enabled = false;
 	        uppercollider.SendMessage ("destroycollider");
 		collider.isTrigger = true;
 		Enemey4.renderer.enabled = false;

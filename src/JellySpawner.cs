@@ -7,7 +7,7 @@ public class JellySpawner : MonoBehaviour
 
 	public GameObject enemy;
 	public int RandomWait;
-	private int RandomPositionY;
+	private float RandomPositionY;
 	private int SpawnRate;
     public int MinSpawnRate;
     public int MaxSpawnRate;
@@ -61,9 +61,9 @@ public class JellySpawner : MonoBehaviour
 	public virtual IEnumerator RandomNumberGenerator()
 	{
 		while (true) {
-        // Max is exclusive: 6 and 11 give waits of 6–10 s. Truncation makes Y 7.
+        // Max is exclusive: 6 and 11 give waits of 6–10 s.
         SpawnRate = (System.Int32)(Random.Range(MinSpawnRate, MaxSpawnRate));
-		RandomPositionY = (System.Int32)(Random.Range(7.99f, 7.43f));
+		RandomPositionY = Random.Range(7.99f, 7.43f);
         yield return new WaitForSeconds(RandomWait);
         }
 	}

@@ -49,7 +49,7 @@ public class STOREENGINE : MonoBehaviour {
 	
 	/// <summary>
 	/// Each tagged branch runs three steps in order: unlock if coins are above the threshold, show
-	/// needmoremoney if below it, then select the character if its PlayerPrefs flag is 1. An unlock
+	/// needmoremoney if not, then select the character if its PlayerPrefs flag is 1. An unlock
 	/// in the first step therefore also satisfies the third.
 	/// </summary>
 	public virtual void OnMouseUp () {
@@ -78,9 +78,8 @@ public class STOREENGINE : MonoBehaviour {
 		}
 		
 		
-		// This falls back to showing the orange character and moves needmoremoney onto this
-		// button. A total of exactly 19 passes neither this check nor the unlock check.
-		if( PlayerPrefs.GetInt("AllCoins") < 19)
+		// This falls back to showing the orange character and moves needmoremoney onto this button.
+		if( PlayerPrefs.GetInt("AllCoins") <= 19)
 		{
 			OrangePlayer.SetActive(true);
 			needmoremoney.transform.position = new Vector3 (3.56f, 2.32f, -11.96f);
@@ -137,7 +136,7 @@ public class STOREENGINE : MonoBehaviour {
 			
 		}
 		
-		if( PlayerPrefs.GetInt("AllCoins") < 19)
+		if( PlayerPrefs.GetInt("AllCoins") <= 19)
 		{
 			OrangePlayer.SetActive(true);
 			needmoremoney.transform.position = new Vector3 (-4.52f, 2.37f, -11.96f);
@@ -194,7 +193,7 @@ public class STOREENGINE : MonoBehaviour {
 			
 		}
 		
-		if( PlayerPrefs.GetInt("AllCoins") < 109)
+		if( PlayerPrefs.GetInt("AllCoins") <= 109)
 		{
 			OrangePlayer.SetActive(true);
 			needmoremoney.transform.position = new Vector3 (3.49f, -1.03f, -11.96f);
@@ -265,7 +264,7 @@ public class STOREENGINE : MonoBehaviour {
 			
 		}
 		
-		if( PlayerPrefs.GetInt("AllCoins") < 499)
+		if( PlayerPrefs.GetInt("AllCoins") <= 499)
 		{   
             print("out");
 			OrangePlayer.SetActive(true);
@@ -322,7 +321,7 @@ public class STOREENGINE : MonoBehaviour {
 			
 		}
 		
-		if( PlayerPrefs.GetInt("AllCoins") <209)
+		if( PlayerPrefs.GetInt("AllCoins") <=209)
 		{
 			OrangePlayer.SetActive(true);
 			needmoremoney.transform.position = new Vector3 (-5.2f, -8.05f, -14.20089f);
@@ -376,7 +375,7 @@ public class STOREENGINE : MonoBehaviour {
 			
 		}
 		
-		if( PlayerPrefs.GetInt("AllCoins") <89)
+		if( PlayerPrefs.GetInt("AllCoins") <=89)
 		{
 			OrangePlayer.SetActive(true);
 			needmoremoney.transform.position = new Vector3 (-4.52f, 0.57f, -11.96f);
@@ -432,7 +431,7 @@ public class STOREENGINE : MonoBehaviour {
 				
 			}
 			
-			if( PlayerPrefs.GetInt("AllCoins") <169)
+			if( PlayerPrefs.GetInt("AllCoins") <=169)
 			{
 				OrangePlayer.SetActive(true);
 				needmoremoney.transform.position = new Vector3 (-4.52f, -1.13f, -11.96f);

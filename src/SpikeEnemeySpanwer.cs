@@ -7,7 +7,7 @@ public class SpikeEnemeySpanwer : MonoBehaviour
 
 	public GameObject enemy;
 	public int RandomWait;
-	private int RandomPositionY;
+	private float RandomPositionY;
 	private int SpawnRate;
     public int MinSpawnRate;
     public int MaxSpawnRate;
@@ -64,9 +64,9 @@ public class SpikeEnemeySpanwer : MonoBehaviour
 	public virtual IEnumerator RandomNumberGenerator()
 	{
 		while (true) {
-        // The exclusive int max means 4 and 8 give 4–7 s waits; the cast makes Y 7.
+        // The exclusive int max means 4 and 8 give 4–7 s waits.
         SpawnRate = (System.Int32)(Random.Range(MinSpawnRate, MaxSpawnRate));
-		RandomPositionY = (System.Int32)(Random.Range(7.99f, 7.43f));
+		RandomPositionY = Random.Range(7.99f, 7.43f);
         yield return new WaitForSeconds(RandomWait);
         }
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -52,7 +53,7 @@ public class JobTests
 		Assert.True(Find("Spwaners").active);
 		Assert.True(Find("MusicInGamePlay").active);
 		Assert.True(Find("Player").active);
-		Assert.Contains("audio: RobotExplode", printed);
+		Assert.Single(Regex.Matches(printed, "audio: RobotExplode\n"));
 	}
 
 	[Fact]
@@ -118,7 +119,7 @@ public class JobTests
 		Assert.Contains(bullets, bullet => Math.Abs(bullet.transform.position.y - Find("Gun").transform.position.y) < 0.1f);
 		Assert.Contains(bullets, bullet => Math.Abs(bullet.transform.position.y - Find("RobotGun").transform.position.y) < 0.1f);
 		Assert.All(bullets, bullet => Assert.True(bullet.rigidbody.velocity.x > 0));
-		Assert.Contains("audio: GunShot", printed);
+		Assert.Single(Regex.Matches(printed, "audio: GunShot\n"));
 	}
 
 	[Fact]

@@ -96,7 +96,7 @@ public class RuleTests
 	[Fact]
 	public void FallingOffTheGroundEndsTheRun()
 	{
-		NewGame(1);
+		NewGame(2);
 		string printed = Run("tap JumpButton");
 		for (int i = 0; i < 12 && !Find("GameOver").active; i++)
 			printed += Run("hold ShootButtonJUMP 1.5");
