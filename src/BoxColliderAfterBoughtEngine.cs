@@ -94,10 +94,8 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			blackPlayer.SetActive (false);
 			purplePlayer.SetActive (false);
 			greenPlayer.SetActive (false);
-			if (PlayerPrefs.GetInt("goldcat")==1){
 			goldPlayer.SetActive (true);
 			showWhatPlayer.transform.position = new Vector3 (3.460000f, -3.25f,-14.20089f);
-		}
 		}
 		if (tag == "BLACKCAT") {
 			
