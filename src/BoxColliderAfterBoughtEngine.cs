@@ -144,7 +144,6 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		bool TrueBool = true;
 
 		
 		// Every frame, each owned cat, whose key is 1, has its shop collider replaced by its
@@ -183,7 +182,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 		
 		// This uses the same order rule: when several players are active, the earliest active one
 		// in this list wins.
-		if (OrangePlayer.active == TrueBool) {
+		if (OrangePlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (true);
 			GreyPlayer.SetActive (false);	
@@ -194,7 +193,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			greenPlayer.SetActive (false);
 		}
 
-		if (BluePlayer.active == TrueBool) {
+		if (BluePlayer.active) {
 			BluePlayer.SetActive (true);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	
@@ -204,7 +203,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			purplePlayer.SetActive (false);
 			greenPlayer.SetActive (false);
 		}
-		if (GreyPlayer.active == TrueBool) {
+		if (GreyPlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (true);	
@@ -214,7 +213,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			purplePlayer.SetActive (false);
 			greenPlayer.SetActive (false);
 		}
-		if (PinkPlayer.active == TrueBool) {
+		if (PinkPlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	
@@ -225,7 +224,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			greenPlayer.SetActive (false);
 		}
 		
-		if (blackPlayer.active == TrueBool) {
+		if (blackPlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	
@@ -235,7 +234,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			purplePlayer.SetActive (false);
 			greenPlayer.SetActive (false);
 		}
-		if (goldPlayer.active == TrueBool) {
+		if (goldPlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	
@@ -245,7 +244,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			purplePlayer.SetActive (false);
 			greenPlayer.SetActive (false);
 		}
-		if (purplePlayer.active == TrueBool) {
+		if (purplePlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	
@@ -255,7 +254,7 @@ public class BoxColliderAfterBoughtEngine : MonoBehaviour
 			purplePlayer.SetActive (true);
 			greenPlayer.SetActive (false);
 		}
-		if (greenPlayer.active == TrueBool) {
+		if (greenPlayer.active) {
 			BluePlayer.SetActive (false);
 			OrangePlayer.SetActive (false);
 			GreyPlayer.SetActive (false);	

@@ -21,9 +21,8 @@ public class CatVisibilityController : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		bool TrueBool = true;
 
-		if (orangecat.active == TrueBool) {
+		if (orangecat.active) {
 
 			bluecat.SetActive (false);
 			redcat.SetActive (false);
@@ -37,7 +36,7 @@ public class CatVisibilityController : MonoBehaviour
 			
 			
 		}
-		if (bluecat.active == TrueBool) {
+		if (bluecat.active) {
 			orangecat.SetActive (false);
 			redcat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -47,7 +46,7 @@ public class CatVisibilityController : MonoBehaviour
 			goldcat.SetActive (false);
 			greycat.SetActive (false);
 		}
-		if (redcat.active == TrueBool) {
+		if (redcat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -60,7 +59,7 @@ public class CatVisibilityController : MonoBehaviour
 			
 				
 		}
-		if (purplecat.active == TrueBool) {
+		if (purplecat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -70,7 +69,7 @@ public class CatVisibilityController : MonoBehaviour
 			goldcat.SetActive (false);
 			greycat.SetActive (false);
 		}
-		if (greencat.active == TrueBool) {
+		if (greencat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -80,7 +79,7 @@ public class CatVisibilityController : MonoBehaviour
 			goldcat.SetActive (false);
 			greycat.SetActive (false);
 		}
-		if (goldcat.active == TrueBool) {
+		if (goldcat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -89,7 +88,7 @@ public class CatVisibilityController : MonoBehaviour
 			greencat.SetActive (false);
 			greycat.SetActive (false);
 		}
-		if (greycat.active == TrueBool) {
+		if (greycat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			pinkcat.SetActive (false);
@@ -99,7 +98,7 @@ public class CatVisibilityController : MonoBehaviour
 			goldcat.SetActive (false);
 		}
 		
-		if (pinkcat.active == TrueBool) {
+		if (pinkcat.active) {
 			orangecat.SetActive (false);
 			bluecat.SetActive (false);
 			greycat.SetActive (false);

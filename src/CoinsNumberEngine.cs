@@ -38,7 +38,6 @@ public class CoinsNumberEngine : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		bool TrueBool =true ;
 		
 		best.text = " " + PlayerPrefs.GetInt ("highScore").ToString ();
 		NumberOfCoinsText.text = " " + PlayerPrefs.GetInt ("AllCoins").ToString ();
@@ -52,14 +51,14 @@ public class CoinsNumberEngine : MonoBehaviour
 			StartMeterBoolean = true;
 				
 		}
-		if (pauseMenu.active == TrueBool)
+		if (pauseMenu.active)
 		StartMeterBoolean = false;
 
 
 		// This runs on every frame that game over is active. gameoverstopmeters turns the start
 		// prompt back on, so MeterNumber stops growing and saving the score again gives the same
 		// result.
-		if (GameOver.active == TrueBool) {
+		if (GameOver.active) {
 				BestScore.SetActive(true);
 				if (MeterNumber > PlayerPrefs.GetInt ("highScore")) {
 					PlayerPrefs.SetInt ("highScore", MeterNumber);
@@ -97,8 +96,7 @@ public class CoinsNumberEngine : MonoBehaviour
 	
 	public void UpdateMeters()
 	{
-		bool TrueBool =true ;
-		if (StartMeterBoolean==TrueBool) {
+		if (StartMeterBoolean) {
 			// The text is set before the increment, so it shows one less than MeterNumber.
 			MetersText.text = string.Empty + MeterNumber.ToString();
 			MeterNumber++;

@@ -62,10 +62,9 @@ InvokeRepeating ("IncreaseGroundVelocity", 2, 2);
 
 public virtual void IncreaseGroundVelocity ()
 {
-bool isOn =true;
 // Speed grows by 5% per tick until it reaches 13, so the last step can overshoot; from 4 it takes
 // 25 ticks (about 50 seconds) to pass 13, ending near 13.5.
-if(inGame == isOn &&!(moveSpeed >= 13))
+if(inGame && moveSpeed < 13)
 {
 moveSpeed *= 1.05f;
 Debug.Log(("velocity is: " + moveSpeed));
@@ -86,7 +85,6 @@ PlayerPrefs.SetInt("Robot",1);
 
 public virtual void Update ()
 {
-bool isOn =true;
 if(PlayerPrefs.GetInt("Robot") == 1)
 {
 if(!TouchToStart.active)
@@ -110,14 +108,14 @@ PlayerPrefs.SetInt("Robot",0);
 }
 // A timeScale below 1, which includes the pause value of 0, turns on GameOver; the pauseMenu check
 // below must come after it to hide GameOver again while paused.
-if(!(Time.timeScale >= 1))GameOver.SetActive(true);
-if(pauseMenu.active == isOn)
+if(Time.timeScale < 1)GameOver.SetActive(true);
+if(pauseMenu.active)
 {
 KillWithJumpAninDown.SetActive(false);
 KillWithJumpAnimUP.SetActive(false);
 GameOver.SetActive(false);
 }
-if(GameOver.active == isOn)
+if(GameOver.active)
 {
 shootbuttonFather.SetActive(false);
 KillWithJumpAnimUP.SetActive(false);
@@ -126,7 +124,7 @@ if(!gameOverShown)MusicSystem.SendMessage("StartEffects");
 ShootButton.SetActive(false);
 }
 // turnoffAd is started once, on the first frame that GameOver is shown.
-if(GameOver.active == isOn)
+if(GameOver.active)
 {
 pausebutton.collider.enabled = false;
 GroundAndEnemeySpanwer.SetActive(false);

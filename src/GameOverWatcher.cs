@@ -9,10 +9,9 @@ public class GameOverWatcher : MonoBehaviour {
 	
 	public virtual void Update () {
 	
-		bool t = true;
 		// Checked every frame, so each frame gameover stays active starts another deleteplayer
 		// coroutine.
-		if(gameover.active == t)
+		if(gameover.active)
 		{
 				StartCoroutine(deleteplayer());
 		

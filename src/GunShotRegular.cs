@@ -26,7 +26,6 @@ public class GunShotRegular : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool x = true;
 	if (Input.GetMouseButtonDown(0) && (object) typeof(Input) != null)
 	    {
 		ray =  Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -40,10 +39,10 @@ public class GunShotRegular : MonoBehaviour
 		            poofShoot.SetActive(true);
 			     }
             }
-        if (ShootButtonSmall.active == x){
+        if (ShootButtonSmall.active){
 		GunShootSound.SetActive(true);
 		}
-		if (ShootButtonBIG.active == x){
+		if (ShootButtonBIG.active){
 		GunShootSound.SetActive(false);
 		}
 		
@@ -60,7 +59,7 @@ public class GunShotRegular : MonoBehaviour
 			SpriteIdle.SetActive(true);
 			}
 		
-				if (poofShoot.active == x && Input.GetMouseButtonDown(0)){
+				if (poofShoot.active && Input.GetMouseButtonDown(0)){
 			audio.PlayOneShot(gunshootsound);
 			}
 		

@@ -75,10 +75,9 @@ public virtual void Awake ()
 
 public virtual void Update ()
 {
-bool isOn =true;
 // Stops the GameOver screen, which the timeScale check in GameEngine turns on, from showing over
 // the pause menu.
-if(PauseMenu.active == isOn)
+if(PauseMenu.active)
 GameOver.SetActive(false);
 }
 

@@ -17,8 +17,7 @@ public class PlayerDied : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-	bool x = true;
-	if (GameOver.active == x)
+	if (GameOver.active)
 			{
 			MainCamrea.SetActive(false);
 			MainCamreaShake.SetActive(true);

@@ -16,8 +16,7 @@ public class TurnMeOffRobot : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool x = true;
-		if (poofShoot.active == x)
+		if (poofShoot.active)
 			{
 			StartCoroutine(stopShooting());
 			}

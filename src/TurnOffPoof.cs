@@ -8,9 +8,8 @@ public class TurnOffPoof : MonoBehaviour
 	
 	public virtual void Update()
 	{
-	bool x = true;
 	// Any shown poofShoot is hidden again half a second later.
-	if (poofShoot.active == x)
+	if (poofShoot.active)
 		{
 		StartCoroutine(waitandkill());
 		}

@@ -13,8 +13,7 @@ public class WhenPauseBest : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool x = true;
-	if (PauseMenu.active == x)
+	if (PauseMenu.active)
 			{
 			BestScore.SetActive(true);
 		    BestScore.transform.position = new Vector3(-0.01f, 4.39f, -10.02394f);
@@ -23,7 +22,7 @@ public class WhenPauseBest : MonoBehaviour
 			{
 			BestScore.SetActive(false);
 			}
-			if (gameover.active == x)
+			if (gameover.active)
 			{
 			BestScore.transform.position = new Vector3(6.57f, 4.39f, -10.02394f);
 			}
