@@ -67,7 +67,7 @@ public virtual void IncreaseGroundVelocity ()
 if(inGame && moveSpeed < 13)
 {
 moveSpeed *= 1.05f;
-Debug.Log(("velocity is: " + moveSpeed));
+Debug.Log("velocity is: " + moveSpeed);
 // Only the whole part is stored, so readers of MoveSpeed see 4 for every value from 4.0 to 4.99.
 PlayerPrefs.SetInt("MoveSpeed",(int) moveSpeed);
 }

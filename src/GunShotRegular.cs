@@ -26,7 +26,7 @@ public class GunShotRegular : MonoBehaviour
 	
 	public virtual void Update()
 	{
-	if (Input.GetMouseButtonDown(0) && (object) typeof(Input) != null)
+	if (Input.GetMouseButtonDown(0))
 	    {
 		ray =  Camera.main.ScreenPointToRay(Input.mousePosition);
         if (Physics.Raycast(ray, out rayCastHit))

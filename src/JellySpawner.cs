@@ -62,7 +62,7 @@ public class JellySpawner : MonoBehaviour
 	{
 		while (true) {
         // Max is exclusive: 6 and 11 give waits of 6–10 s.
-        SpawnRate = (System.Int32)(Random.Range(MinSpawnRate, MaxSpawnRate));
+        SpawnRate = Random.Range(MinSpawnRate, MaxSpawnRate);
 		RandomPositionY = Random.Range(7.99f, 7.43f);
         yield return new WaitForSeconds(RandomWait);
         }

@@ -42,7 +42,7 @@ animationSpeed = 0.05f;
         /// </summary>
         public virtual void changeSprite()
         {
-		((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = newSprites[index];
+		GetComponent<SpriteRenderer>().sprite = newSprites[index];
 
             if (Time.time <= lastTime + animationSpeed)
                 return;

@@ -16,7 +16,7 @@ public class PlayerAI_Scripts : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("WhatPlayer", 1);
 		PlayerPrefs.SetInt("PauseSprite", 0);
-		Physics.gravity = new Vector3(0, 0 - 50, 0);
+		Physics.gravity = new Vector3(0, -50, 0);
 	}
 	
 	public virtual void Update()

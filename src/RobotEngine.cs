@@ -12,7 +12,7 @@ public Transform bullettrasnform;
 public virtual void Update ()
 {
 // The Shoot coroutine only starts on the frame the press begins over ShootButtonJUMP.
-if(Input.GetMouseButtonDown(0) && typeof(Input) != null)
+if(Input.GetMouseButtonDown(0))
 {
 ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 if(Physics.Raycast(ray,out rayCastHit))

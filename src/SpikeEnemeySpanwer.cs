@@ -65,7 +65,7 @@ public class SpikeEnemeySpanwer : MonoBehaviour
 	{
 		while (true) {
         // The exclusive int max means 4 and 8 give 4–7 s waits.
-        SpawnRate = (System.Int32)(Random.Range(MinSpawnRate, MaxSpawnRate));
+        SpawnRate = Random.Range(MinSpawnRate, MaxSpawnRate);
 		RandomPositionY = Random.Range(7.99f, 7.43f);
         yield return new WaitForSeconds(RandomWait);
         }

@@ -62,8 +62,8 @@ public class SpikesSpawner : MonoBehaviour
 		while (true) {
         // Waits are 15–29 s since the int max is exclusive; Y truncates to an integer from -2 to
         // 3.
-        SpawnRate = (System.Int32)(Random.Range(MinSpawnRate, MaxSpawnRate));
-		RandomPositionY = (System.Int32)(Random.Range(-2.79251f, 3.830195f));
+        SpawnRate = Random.Range(MinSpawnRate, MaxSpawnRate);
+		RandomPositionY = (int)Random.Range(-2.79251f, 3.830195f);
         yield return new WaitForSeconds(RandomWait);
         }
 	}

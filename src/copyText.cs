@@ -12,6 +12,6 @@ public class copyText : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((TextMesh) GetComponent(typeof(TextMesh))).text = ((TextMesh) transform.parent.GetComponent(typeof(TextMesh))).text;
+		GetComponent<TextMesh>().text = transform.parent.GetComponent<TextMesh>().text;
 	}
 }

@@ -90,14 +90,9 @@ namespace UnityEngine
 				Engine.StopCoroutines(this);
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return components.Find(type.IsInstanceOfType);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
-			return (T) GetComponent(typeof(T));
+			return (T) components.Find(component => component is T);
 		}
 
 		public T AddComponent<T>() where T : Component, new()
@@ -153,9 +148,9 @@ namespace UnityEngine
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Animation animation { get { return gameObject.animation; } }
 
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
-			return gameObject.GetComponent(type);
+			return gameObject.GetComponent<T>();
 		}
 
 		internal virtual Component Clone(GameObject owner)
