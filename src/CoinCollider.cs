@@ -14,9 +14,8 @@ public class CoinCollider : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () {
 	    
-		float playerY = Player.transform.position.y;
 		Vector3 position = transform.position;
-		position.y = playerY;
+		position.y = Player.transform.position.y;
 		transform.position = position;
 	}
 }

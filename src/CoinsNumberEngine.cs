@@ -113,9 +113,9 @@ public class CoinsNumberEngine : MonoBehaviour
 		taptostart.renderer.enabled = false;
 		taptostart.SetActive(true);
 		StartMeterBoolean = false;
-		Vector3 posss = BackGroundMeter.transform.position;
-		posss.y = -0.8309816f;
-		BackGroundMeter.transform.position = posss;
+		Vector3 position = BackGroundMeter.transform.position;
+		position.y = -0.8309816f;
+		BackGroundMeter.transform.position = position;
 		
 	}
 

@@ -18,9 +18,8 @@ public class Enemey4UpperCollider : MonoBehaviour {
 	public void Update () {
 		// Keeps this collider 0.9 above the enemy body, following its height. Its placement is
 		// what makes Player contact count as a stomp.
-		float  ZPosition = Enemey4.transform.position.y+0.9f;
 		Vector3 position = transform.position;
-    	position.y = ZPosition;
+    	position.y = Enemey4.transform.position.y+0.9f;
 		transform.position = position;
 		if (HelathNumber<1)
 			StartCoroutine(Destroy());

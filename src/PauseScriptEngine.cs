@@ -22,22 +22,16 @@ PauseMenu.SetActive(true);
 metersbackground.SendMessage("disableboolean");
 // Fixed world heights for the meter bar: it moves down while paused and back to its play height on
 // resume; only y changes.
-float pausedY = -0.8309816f;
 Vector3 pausedPosition =metersbackground.transform.position;
-float newPausedY=pausedY;
-pausedPosition.y = newPausedY;
-Vector3 newPausedPosition =pausedPosition;
-metersbackground.transform.position = newPausedPosition;
+pausedPosition.y = -0.8309816f;
+metersbackground.transform.position = pausedPosition;
 }
 if(tag == "ResumeButton")
 {
 metersbackground.SendMessage("runboolean");
-float resumedY = 2.799665f;
 Vector3 resumedPosition =metersbackground.transform.position;
-float newResumedY=resumedY;
-resumedPosition.y = newResumedY;
-Vector3 newResumedPosition =resumedPosition;
-metersbackground.transform.position = newResumedPosition;
+resumedPosition.y = 2.799665f;
+metersbackground.transform.position = resumedPosition;
 PlayerPrefs.SetInt("PauseSprite",0);
 ShootButton.SetActive(true);
 Time.timeScale = 1;
