@@ -14,7 +14,7 @@ public class GroundSpawnScript : MonoBehaviour
     private int WhatGround;
     private float SpawnRate;
     private int RandomPositionX;
-    private int RandomPositionZ;
+    private int RandomPositionY;
     public int SpawnRateMin;
     public int SpawnRateMax;
 
@@ -63,31 +63,31 @@ public class GroundSpawnScript : MonoBehaviour
             // 12-16 Ground5Long, so Ground1 and Ground5Long each come 5 times in 16.
             if (WhatGround < 5 || WhatGround == 5)
             {
-                Vector3 position1 = new Vector3(RandomPositionX, RandomPositionZ, 0);
+                Vector3 position1 = new Vector3(RandomPositionX, RandomPositionY, 0);
                 Instantiate(Ground1, position1, Quaternion.identity);
             }
 
             if (WhatGround > 5 && WhatGround < 8)
             {
-                Vector3 position2 = new Vector3(RandomPositionX, RandomPositionZ, 0);
+                Vector3 position2 = new Vector3(RandomPositionX, RandomPositionY, 0);
                 Instantiate(Ground2, position2, Quaternion.identity);
             }
 
             if (WhatGround > 7 && WhatGround < 10)
             {
-                Vector3 position3 = new Vector3(RandomPositionX, RandomPositionZ, 0);
+                Vector3 position3 = new Vector3(RandomPositionX, RandomPositionY, 0);
                 Instantiate(Ground3, position3, Quaternion.identity);
             }
 
             if (WhatGround > 9 && WhatGround < 12)
             {
-                Vector3 position4 = new Vector3(RandomPositionX, RandomPositionZ, 0);
+                Vector3 position4 = new Vector3(RandomPositionX, RandomPositionY, 0);
                 Instantiate(Ground4, position4, Quaternion.identity);
             }
 
             if (WhatGround > 11 && WhatGround < 17)
             {
-                Vector3 position5 = new Vector3(RandomPositionX, RandomPositionZ, 0);
+                Vector3 position5 = new Vector3(RandomPositionX, RandomPositionY, 0);
                 Instantiate(Ground5Long, position5, Quaternion.identity);
             }
 
@@ -99,9 +99,8 @@ public class GroundSpawnScript : MonoBehaviour
     {
         while (true)
         {
-            // Used as the y coordinate; the cast truncates toward zero, so values run from -5 to
-            // 0.
-            RandomPositionZ = (int)Random.Range(-5.518828f, -0.9105978f);
+            // The cast truncates toward zero, so heights run from -5 to 0.
+            RandomPositionY = (int)Random.Range(-5.518828f, -0.9105978f);
             // The integer range excludes 38, giving x from 29 to 37.
             RandomPositionX = Random.Range(29, 38);
             // Both limits are ints, so waits are whole seconds: 3 and 4 always give 3, while 1 and

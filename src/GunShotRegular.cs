@@ -13,7 +13,7 @@ public class GunShotRegular : MonoBehaviour
 	private RaycastHit rayCastHit;
 	public GameObject bullet;
     public float FireRate;
-    private int MaxBullet;
+    private int BulletCount;
     public int BulletLimit;
     public GameObject ShootButtonBIG;
     public GameObject ShootButtonSmall;
@@ -72,16 +72,16 @@ public class GunShotRegular : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Shoot()
 	{
-	    while (Input.GetMouseButton(0) && MaxBullet < BulletLimit) {
+	    while (Input.GetMouseButton(0) && BulletCount < BulletLimit) {
         Instantiate(
             bullet, 
             transform.position, 
             transform.rotation);
-            MaxBullet++;
+            BulletCount++;
 		ShootButtonBIG.SetActive(false);
         ShootButtonSmall.SetActive(true);
         yield return new WaitForSeconds(FireRate);
         }
-		MaxBullet = 0;
+		BulletCount = 0;
 	}
 }
