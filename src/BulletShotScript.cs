@@ -3,9 +3,6 @@ using System.Collections;
 
 [System.Serializable]
 public class BulletShotScript : MonoBehaviour {
-	public BulletShotScript () {
-	}
-
 	/// <summary>
 	/// The bullet lives 0.8 seconds unless a collision destroys it first.
 	/// </summary>

@@ -8,17 +8,10 @@ public class DestroyY : MonoBehaviour {
 	public virtual void Update () {
 		
 		// Objects below outOfScreen are destroyed; objects at or above it remain.
-		if(gameObject.transform.position.y >= outOfScreen)
+		if(gameObject.transform.position.y < outOfScreen)
 		{
-			
-			
-		}
-		else
-		{
-			
 			Destroy(gameObject);
-			
-			}
+		}
 		
 		
 	}

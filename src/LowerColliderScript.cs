@@ -14,10 +14,6 @@ public class LowerColliderScript : MonoBehaviour
 	public float DistanceZ;
 	public bool isgrounded;
 
-	public LowerColliderScript()
-	{
-	}
-	
 	public virtual void Start()
 	{
 	}
