@@ -11,7 +11,6 @@ using UnityEngine;
 /// </summary>
 public static class Game
 {
-	const float FrameTime = 0.02f;
 	static readonly string[] Cats = { "OrangePlayer", "BluePlayer", "GreyPlayer", "PinkPlayer", "GoldPlayer", "PurplePlayer", "GreenPlayer", "BlackPlayer" };
 
 	/// <summary>Loads the scene at normal speed; PlayerPrefs come from the file if one is named.</summary>
@@ -38,7 +37,7 @@ public static class Game
 		{
 			float seconds;
 			if (verb == "tap")
-				Press(rest, FrameTime);
+				Press(rest, Engine.FrameTime);
 			else if (verb == "hold" && float.TryParse(last, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
 				Press(middle, seconds);
 			else if (verb == "wait" && float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
@@ -107,7 +106,7 @@ public static class Game
 
 	static void Frames(float seconds)
 	{
-		for (int frame = 0; frame < Math.Max(1, (int) Math.Round(seconds / FrameTime)); frame++)
+		for (int frame = 0; frame < Math.Max(1, (int) Math.Round(seconds / Engine.FrameTime)); frame++)
 			Engine.Frame();
 	}
 

@@ -26,7 +26,7 @@ public class JobTests
 	internal static string WaitUntil(Func<bool> condition, float seconds)
 	{
 		string printed = "";
-		for (int frame = 0; frame < seconds / 0.02f && !condition(); frame++)
+		for (int frame = 0; frame < seconds / Engine.FrameTime && !condition(); frame++)
 			printed += Game.Run("wait 0.02");
 		Assert.True(condition());
 		return printed;

@@ -30,7 +30,7 @@ public class RuleTests
 		Rigidbody body = Find("Player").rigidbody;
 		float rising = body.velocity.y;
 		Run("tap JumpButton");
-		Assert.Equal(rising - 2 * 50 * 0.02f, body.velocity.y, 3);
+		Assert.Equal(rising + 2 * Physics.gravity.y * Engine.FrameTime, body.velocity.y, 3);
 		WaitUntil(() => jumps.isgrounded, 2);
 		Run("wait 0.04");
 		Assert.Equal(0, jumps.DoubleJump);

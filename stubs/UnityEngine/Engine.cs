@@ -13,6 +13,8 @@ namespace UnityEngine
 		internal class Routine { public IEnumerator body; public int frame; public double due; public bool stopped; }
 		internal class Repeat { public string method; public double due; public float rate; }
 
+		public const float FrameTime = 0.02f;
+
 		/// <summary>The scene builders by level name, as Application.LoadLevel finds them.</summary>
 		public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static readonly List<GameObject> sceneObjects = new List<GameObject>();
@@ -68,7 +70,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			Time.deltaTime = 0.02f * Time.timeScale;
+			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.now += Time.deltaTime;
 			Input.NextFrame();
 			if (Input.GetMouseButtonDown(0))
