@@ -126,11 +126,7 @@ public class DoubleJumpScript : MonoBehaviour {
 		// With x, y and z cleared only w remains, so the player is held upright every frame.
 		Quaternion rotation = transform.rotation;
 		rotation.z = 0;
-		transform.rotation = rotation;
-		rotation = transform.rotation;
 		rotation.y = 0;
-		transform.rotation = rotation;
-		rotation = transform.rotation;
 		rotation.x = 0;
 		transform.rotation = rotation;
 
